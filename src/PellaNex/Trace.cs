@@ -1,0 +1,10 @@
+namespace SelvatroToCivil3DIEPlugin
+{
+    public static class Trace
+    {
+        public static void Message(string message)
+        {
+            System.Diagnostics.Trace.WriteLine(message);
+        }
+    }
+}
