@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace PellaNex
 {
     public static class CSelvatroCivil3DImportWrapper
