@@ -229,8 +229,7 @@ namespace PellaNex
 
         public static SelvatroToCivil3DPlugin.TinSurfaceVertex[] Surface_GetVertices(int hSession, long id)
         {
-            object result = Wrapper.WrapperMethodCall<SelvatroToCivil3DPlugin.ISelvatroToCivil3DImportExportPlugin>("SelvatroToCivil3DPlugin2013.CSelvatroToCivil3DImportExportPluginImpl2013", "Surface_GetVertices", new object[] { hSession, id });
-            return (SelvatroToCivil3DPlugin.TinSurfaceVertex[])result;
+            return (SelvatroToCivil3DPlugin.TinSurfaceVertex[])Wrapper.WrapperMethodCall<SelvatroToCivil3DPlugin.ISelvatroToCivil3DImportExportPlugin>("SelvatroToCivil3DPlugin2013.CSelvatroToCivil3DImportExportPluginImpl2013", "Surface_GetVertices", new object[] { hSession, id });
         }
 
         public static void Text_GetObjectIdCollection(int hSession, out System.Collections.IEnumerator array)
